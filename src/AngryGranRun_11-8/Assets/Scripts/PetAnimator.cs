@@ -1,0 +1,12 @@
+using UnityEngine;
+
+public class PetAnimator : MonoBehaviour
+{
+    void Start()
+    {
+    }
+
+    void Update()
+    {
+    }
+}

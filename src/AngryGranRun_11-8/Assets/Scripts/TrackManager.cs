@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class TrackManager : MonoBehaviour
+{
+    void Start()
+    {
+
+    }
+
+    void Update()
+    {
+
+    }
+}

@@ -1,0 +1,5 @@
+using UnityEngine;
+
+public delegate void PurchaseFailedHandler(AVInAppID id);
+
+public delegate void InAppBoughtFunction();

@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class TreeNode : MonoBehaviour
+{
+	private void OnDrawGizmos()
+	{
+		Gizmos.color = Color.grey;
+		Gizmos.DrawWireSphere(base.transform.position, base.transform.lossyScale.x * 0.1f);
+	}
+
+	private void OnDrawGizmosSelected()
+	{
+		Gizmos.color = Color.yellow;
+		Gizmos.DrawWireSphere(base.transform.position, base.transform.lossyScale.x * 0.1f);
+	}
+
+	private const float GizmoSize = 0.1f;
+}
