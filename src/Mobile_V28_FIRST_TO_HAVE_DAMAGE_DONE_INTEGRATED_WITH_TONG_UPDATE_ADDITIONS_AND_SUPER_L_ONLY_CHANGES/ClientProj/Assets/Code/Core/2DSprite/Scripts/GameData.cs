@@ -4,7 +4,7 @@ using System.Collections.Generic;
 public static class GameData
 {
 	//References
-	public	static	GameState	GameState								= null;
+	public	static	GameState	GameState								= GameState.MainMenu;
 	public	static	stCell		PlayerCurrentCell;
 	public	static	bool		AllowTilting							= false;
 	public	static	string		VersionNumber							= GameConstants.VersionNumber;

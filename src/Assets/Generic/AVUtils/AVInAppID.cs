@@ -1,0 +1,9 @@
+public class AVInAppID
+{
+    public string ProductId;
+
+    public AVInAppID(string productId)
+    {
+        ProductId = productId;
+    }
+}
