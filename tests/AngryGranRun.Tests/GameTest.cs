@@ -29,6 +29,18 @@ public abstract class GameTest
         Host.RunFrame(Player.FrameTime);
     }
 
+    // Saves every mission of the sets before that one as done, so that it is the current set when the game starts.
+    protected static void CompleteSetsBefore(int set)
+    {
+        for (int i = 0; i < set; i++)
+        {
+            foreach (Mission mission in new Mission[] { Mission.MissionSets[i].MissionA, Mission.MissionSets[i].MissionB, Mission.MissionSets[i].MissionC })
+            {
+                PlayerData.SetIntSecure("M" + mission.Name, (int)mission.Goal);
+            }
+        }
+    }
+
     protected static T Find<T>(string path) where T : Component
     {
         GameObject go = GameObject.Find(path);
