@@ -14,7 +14,7 @@ namespace UnityEngine
 		public static int targetFrameRate;
 		public static ThreadPriority backgroundLoadingPriority;
 
-		// Destroys the scene and builds the one registered under that name, at the end of the frame.
+		// Destroys the scene and builds the one registered under that name, as the next frame begins.
 		public static AsyncOperation LoadLevelAsync(string levelName)
 		{
 			AsyncOperation operation = new AsyncOperation();

@@ -80,6 +80,9 @@ namespace UnityEngine
 			HasQuit = false;
 			GUIDrawn.Clear();
 			GizmosDrawn.Clear();
+			GUI.color = Color.white;
+			Gizmos.color = Color.white;
+			Application.targetFrameRate = 0;
 		}
 
 		public static void RegisterScene(string levelName, Action builder)
@@ -87,14 +90,18 @@ namespace UnityEngine
 			m_Scenes[levelName] = builder;
 		}
 
-		// One frame: Start for behaviours not yet started, Update, the coroutines due, OnGUI,
-		// then the end of the frame and any level load.
+		// One frame: a level load asked for in the frame before, Start for behaviours not yet started,
+		// Update, the coroutines due, OnGUI, then the end of the frame.
 		public static void RunFrame(float seconds)
 		{
 			m_Frame++;
 			m_Time += seconds;
 			Time.deltaTime = seconds;
 			GUIDrawn.Clear();
+			if (m_PendingLevel != null)
+			{
+				LoadPendingLevel();
+			}
 			MonoBehaviour[] behaviours = m_Behaviours.ToArray();
 			foreach (MonoBehaviour behaviour in behaviours)
 			{
@@ -110,10 +117,6 @@ namespace UnityEngine
 			m_AtEndOfFrame = true;
 			RunCoroutines(true);
 			m_AtEndOfFrame = false;
-			if (m_PendingLevel != null)
-			{
-				LoadPendingLevel();
-			}
 			m_Coroutines.RemoveAll(delegate(Coroutine c) { return c.m_Finished || c.m_Owner.m_Destroyed; });
 			m_Behaviours.RemoveAll(delegate(MonoBehaviour b) { return b.m_Destroyed; });
 			m_KeysLastFrame = new HashSet<KeyCode>(Keys);

@@ -28,13 +28,9 @@ namespace UnityEngine
 			{
 				go.DestroyHierarchy();
 			}
-			else if (obj is Component && !(obj is Transform))
+			else if (!(obj is Transform))
 			{
 				((Component)obj).DestroyComponent();
-			}
-			else
-			{
-				obj.m_Destroyed = true;
 			}
 		}
 

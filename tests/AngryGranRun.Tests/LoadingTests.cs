@@ -21,7 +21,15 @@ public class LoadingTests : GameTest
         Assert.InRange(fill, 0.4f, 0.6f);
         Assert.False(Showing("MenuMain"));
 
-        Player.Wait(3.2f);
+        bool loadersShown = false;
+        int frames = 0;
+        while (!Showing("MenuMain") && frames++ < 300)
+        {
+            Host.RunFrame(Player.FrameTime);
+            loadersShown |= Showing("LoadWebGame/loadingLabel");
+        }
+        Assert.True(loadersShown);
+        Assert.InRange(frames, 170, 190);
         Assert.False(Showing("LoadWebGame"));
         Assert.True(Showing("MenuMain/MissionsButton"));
     }
