@@ -56,6 +56,7 @@ public class FontTextureTests : GameTest
 
             Assert.True(sd == null);
             Assert.Equal("Tex/Title", texture.Texture.name);
+            Assert.Equal(1f, texture.SizeMultiplier);
         });
     }
 

@@ -19,6 +19,9 @@ public abstract class GameTest
         DrawingSettings.ScaleType = DrawingSettings.eScaleType.ByWidth;
         GameData.GameState = GameState.MainMenu;
         GameData.BoughtResurrectionsThisRun = 0;
+        GameData.PlayerCurrentCell = null;
+        GameData.HasDoubleCoinsUpgrade = false;
+        GameData.MagnetTimeRemaining = -10000;
         Pet.CurrentPet = null;
     }
 

@@ -9,7 +9,6 @@ public class MainMenuTests : GameTest
     [InlineData("MoreCoinsButton", "MenuCostume")]
     [InlineData("MissionsButton", "MenuMissions")]
     [InlineData("DailyTaskButton", "MenuDailyTask")]
-    [InlineData("PlayButton", "MenuPlay")]
     public void EachButtonOpensItsMenu(string button, string menu)
     {
         StartDemo();

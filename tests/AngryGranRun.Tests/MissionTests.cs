@@ -23,6 +23,7 @@ public class MissionTests : GameTest
 
         string output = Output(delegate { GameData.AddCoinsToRun(500); });
         Assert.Contains("Flurry: MissionComplete {Name: Mission 1}", output);
+        Assert.DoesNotContain("Facebook", output);
         Assert.Equal("Collect 500  coins.", Find<UILabel>("NMenuManager/NotificationTextLabel").text);
         Assert.True(Showing("NMenuManager/NotificationTitleLabel"));
 
@@ -54,7 +55,7 @@ public class MissionTests : GameTest
     }
 
     [Fact]
-    public void OneRunMissionsStartAgainUnlessDone()
+    public void OneRunMissionsStartAgainWithANewRunUnlessDone()
     {
         CompleteSetsBefore(3);
         StartDemo();
@@ -62,10 +63,27 @@ public class MissionTests : GameTest
         GameData.AddScoreToRun(1000);
         Mission.AddProgressToMissions(MissionType.DuckObstacle, 20);
 
-        Mission.ResetOneRunMissions();
+        NMenuManager.Manager.PlayGame();
 
         Assert.Equal(0, oneRun.Progress);
+        Assert.Equal(200, Mission.MissionSets[1].MissionB.Progress);
         Assert.Equal(20, Mission.MissionSets[3].MissionB.Progress);
         Assert.Equal("Score 250,000  points in one run.", Mission.GenerateDescriptionFromMission(oneRun));
+    }
+
+    [Fact]
+    public void AFinishedSetStaysFinishedOnceTheNextSetIsSaved()
+    {
+        CompleteSetsBefore(14);
+        PlayerData.SetIntSecure("M" + Mission.MissionSets[13].MissionC.Name, 0);
+        StartDemo();
+        GameData.AddCoinsToRun(5000);
+        GameData.AddScoreToRun(1000);
+
+        Mission.SaveAll();
+        Mission.LoadAll();
+        Mission.UpdateCurrentMissionSet();
+
+        Assert.Equal(14, Mission.CurrentMissionIndex);
     }
 }

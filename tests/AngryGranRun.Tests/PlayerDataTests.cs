@@ -51,13 +51,13 @@ public class PlayerDataTests : GameTest
     }
 
     [Fact]
-    public void AchievementsCompleteFromTheSavedStatisticsAndAreReported()
+    public void AchievementsCompleteFromTheSavedStatisticsAndTheMainMenuReportsThem()
     {
         PlayerData.FurthestDistance = 1200;
         PlayerData.TotalCoins = 4999;
         PlayerData.BestScore = 100000;
 
-        string output = Output(AchievementData.SendAchievementsToGameCenter);
+        string output = Output(StartDemo);
 
         Assert.Equal(2, AchievementData.CompletedAchievements());
         Assert.Contains("Social.ReportProgress: FurthestDistance1000 at 100%", output);

@@ -2,12 +2,12 @@ using Xunit;
 
 public class ResurrectionTests : GameTest
 {
-    private static void ShowSaveMe()
+    private static void ShowSaveMe(float wait = 0.4f)
     {
         StartDemo();
         GameData.GameState = GameState.Death;
         NMenuManager.Manager.PushMenu(NMenuManager.Manager.ResurrectionMenu);
-        Player.Wait(0.4f);
+        Player.Wait(wait);
     }
 
     [Fact]
@@ -33,6 +33,38 @@ public class ResurrectionTests : GameTest
 
         Assert.Equal(GameState.Playing, GameData.GameState);
         Assert.Equal(1, GameData.BoughtResurrectionsThisRun);
+        Assert.False(Showing("MenuResurrection"));
+
+        NMenuManager.Manager.PushMenu(NMenuManager.Manager.ResurrectionMenu);
+        Assert.Equal("2", Find<UILabel>("MenuResurrection/GemsRequiredLabel").text);
+        Player.Wait(0.4f);
+        Player.Tap("MenuResurrection/ButtonSaveMe");
+        Assert.Equal(1, GameData.BoughtResurrectionsThisRun);
+    }
+
+    [Fact]
+    public void ANewRunStartsAgainAtOneGem()
+    {
+        GameData.BoughtResurrectionsThisRun = 2;
+        ShowSaveMe();
+
+        NMenuManager.Manager.PopMenu();
+        Player.Tap("MenuMain/PlayButton");
+        Player.Wait(1);
+        NMenuManager.Manager.PushMenu(NMenuManager.Manager.ResurrectionMenu);
+
+        Assert.Equal("1", Find<UILabel>("MenuResurrection/GemsRequiredLabel").text);
+    }
+
+    [Fact]
+    public void ATapDuringTheScaleInStillLeavesOnNo()
+    {
+        ShowSaveMe(0.1f);
+        Player.Tap("MenuResurrection/ButtonSaveMe");
+
+        Player.Tap("AVMsgBox/NoButton");
+
+        Assert.True(Showing("MenuDeath"));
         Assert.False(Showing("MenuResurrection"));
     }
 

@@ -73,7 +73,7 @@ public class SceneryTests : GameTest
         coin.UpdateCoin(0.5f);
         Vector3 shown = coin.transform.position;
         Quaternion spun = coin.transform.rotation;
-        coin.CurrentCell = GameData.PlayerCurrentCell;
+        coin.CurrentCell = new stCell();
         coin.Deactivate(CoinDestroyReason.PLAYER_PICKUP);
 
         Assert.Equal(-10000, hidden);

@@ -6,6 +6,9 @@ public class WebBrandingTests : GameTest
     [InlineData("MainMenu", true, true)]
     [InlineData("StoreMenu", true, false)]
     [InlineData("DeathMenu", true, false)]
+    [InlineData("MissionsMenu", true, false)]
+    [InlineData("DailyTaskMenu", true, false)]
+    [InlineData("CostumeMenu", true, false)]
     [InlineData("PlayMenu", false, true)]
     [InlineData("OptionsMenu", false, false)]
     public void BrandingShowsTheButtonsForTheMenuOnTop(string menu, bool phoneLinks, bool box10)

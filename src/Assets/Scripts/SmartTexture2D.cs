@@ -35,6 +35,7 @@ public class SmartTexture2D
 		if (texture2D == null)
 		{
 			texture2D = (Resources.Load(this.m_TexturePath, typeof(Texture2D)) as Texture2D);
+			this.SizeMultiplier = 1f;
 		}
 		else
 		{

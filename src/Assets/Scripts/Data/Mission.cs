@@ -408,7 +408,7 @@ public class Mission
 		(
 			new Mission()
 			{
-				m_Name = "Mission 42", 
+				m_Name = "Mission 87", 
 				m_Goal = 5000000, 
 				m_Cost = 3700,
 				m_MissionType = MissionType.GainPoints

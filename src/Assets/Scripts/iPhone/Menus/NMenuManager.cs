@@ -136,6 +136,11 @@ public class NMenuManager : MonoBehaviour
             WebBrandingMenu.CurrentMenu = m_MenuStack.Peek();
             WebBrandingMenu.Show();
         }
+
+        if (m_MenuStack.Peek() == MissionsMenu)
+        {
+            StartCoroutine(AnimateShowMissionTabs());
+        }
     }
 
     public void DisplayStoreMenu()
@@ -156,7 +161,6 @@ public class NMenuManager : MonoBehaviour
     public void DisplayMissionsMenu()
     {
         PushMenu(MissionsMenu);
-        StartCoroutine(AnimateShowMissionTabs());
     }
 
     public void DisplayDailyTaskMenu()
@@ -177,6 +181,8 @@ public class NMenuManager : MonoBehaviour
     public void PlayGame()
     {
         GameData.GameState = GameState.Playing;
+        GameData.BoughtResurrectionsThisRun = 0;
+        Mission.ResetOneRunMissions();
         Mission.AddProgressToMissions(MissionType.PlayGame, 1);
         PushMenu(PlayMenu);
     }
