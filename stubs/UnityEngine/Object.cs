@@ -28,6 +28,10 @@ namespace UnityEngine
 			{
 				go.DestroyHierarchy();
 			}
+			else if (!(obj is Component))
+			{
+				obj.m_Destroyed = true;
+			}
 			else if (!(obj is Transform))
 			{
 				((Component)obj).DestroyComponent();

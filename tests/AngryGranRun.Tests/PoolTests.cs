@@ -49,6 +49,7 @@ public class PoolTests : GameTest
 
         PoolingManager._NUKE();
 
+        Assert.True(used == null);
         Assert.NotSame(used, PoolingManager.Create(coin));
     }
 }

@@ -2,9 +2,9 @@ using UnityEngine;
 
 public class AVFontManager : MonoBehaviour
 {
-	public static Color color_AngryGranRunScoreYellow = new Color(255f, 204f, 0f, 255f);
+	public static Color color_AngryGranRunScoreYellow = new Color(1f, 0.8f, 0f, 1f);
 
-	public static Color color_AngryGranRunBuyCoinsYellow = new Color(255f, 204f, 0f, 255f);
+	public static Color color_AngryGranRunBuyCoinsYellow = new Color(1f, 0.8f, 0f, 1f);
 
 	public static AVFontManager Manager;
 

@@ -102,6 +102,7 @@ public class ChavManager : MonoBehaviour
                 Chavs.Remove(chav);
                 InactiveChavs.Add(chav);
                 chav.SetObjectInactive();
+                index--;
             }
         }
     }

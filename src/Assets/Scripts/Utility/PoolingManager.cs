@@ -157,7 +157,7 @@ public class PoolingManager : MonoBehaviour
 		for (int i= (m_PooledObjects.Count-1); i>=0; i--) 
 		{
 			// destroy pooled object and remove it from the list
-			Destroy( m_PooledObjects[i] );
+			Destroy( m_PooledObjects[i].gameObject );
 			m_PooledObjects.RemoveAt(i);
 		}
 	}

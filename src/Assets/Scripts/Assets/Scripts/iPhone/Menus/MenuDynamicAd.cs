@@ -12,6 +12,8 @@ public class MenuDynamicAd : IMenu
 
     AVHouseAd m_CurrentAdvert;
 
+    Material m_AdvertMaterial;
+
     private bool m_Animating = false;
 
 
@@ -35,6 +37,7 @@ public class MenuDynamicAd : IMenu
         if(AdvertTexture != null)
         {
             GameObject.Destroy(AdvertTexture.gameObject);
+            GameObject.Destroy(m_AdvertMaterial);
 
             Advert.onTouchUpInside -= AdvertOnClick;
 
@@ -58,6 +61,7 @@ public class MenuDynamicAd : IMenu
             Shader shader = Shader.Find( "Unlit/Transparent Colored" );
             Material newMaterial = new Material( shader );
             AdvertTexture.material = newMaterial;
+            m_AdvertMaterial = newMaterial;
         }
 
         AdvertTexture.transform.localPosition = new Vector3(0,0, -1);    //Start it back
