@@ -42,13 +42,13 @@ public class GUIScrollViewControl : GUIControl {
             ScrollPosition.y -= 50.0f;
         }
 
-        Rect pauseButtonRect = new Rect(Screen.width - 80, Screen.height / 2 - 100, 80, 80);
-        if (pauseButtonRect.Contains(new Vector2(Input.mousePosition.x, Screen.height - Input.mousePosition.y)) && Input.GetMouseButton(0)) {
+        Rect scrollUpButtonRect = new Rect(Screen.width - 80, Screen.height / 2 - 100, 80, 80);
+        if (scrollUpButtonRect.Contains(new Vector2(Input.mousePosition.x, Screen.height - Input.mousePosition.y)) && Input.GetMouseButton(0)) {
             ScrollPosition.y -= 50.0f;
         }
 
-        Rect unpauseButtonRect = new Rect(Screen.width - 80, Screen.height / 2 + 80.0f, 80, 80); 
-        if (unpauseButtonRect.Contains(new Vector2(Input.mousePosition.x, Screen.height - Input.mousePosition.y)) && Input.GetMouseButton(0)) {
+        Rect scrollDownButtonRect = new Rect(Screen.width - 80, Screen.height / 2 + 80.0f, 80, 80); 
+        if (scrollDownButtonRect.Contains(new Vector2(Input.mousePosition.x, Screen.height - Input.mousePosition.y)) && Input.GetMouseButton(0)) {
             ScrollPosition.y += 50.0f;
         }
 

@@ -19,19 +19,19 @@ public class AVFontManager : MonoBehaviour
 	{
 		if (this.FontList.Length > 0)
 		{
-			float num = (float)targetSize;
-			num *= (float)((DrawingSettings.ScaleType != DrawingSettings.eScaleType.ByWidth) ? DrawingSettings.HeightMultiplier : DrawingSettings.WidthMultiplier);
-			AVFont avfont = this.FontList[0];
+			float scaledSize = targetSize;
+			scaledSize *= (DrawingSettings.ScaleType != DrawingSettings.eScaleType.ByWidth) ? DrawingSettings.HeightMultiplier : DrawingSettings.WidthMultiplier;
+			AVFont closestFont = this.FontList[0];
 			for (int i = 1; i < this.FontList.Length; i++)
 			{
-				if (Mathf.Abs(num - (float)this.FontList[i].Size) < Mathf.Abs(num - (float)avfont.Size))
+				if (Mathf.Abs(scaledSize - this.FontList[i].Size) < Mathf.Abs(scaledSize - closestFont.Size))
 				{
-					avfont = this.FontList[i];
+					closestFont = this.FontList[i];
 				}
 			}
-			if (avfont != null)
+			if (closestFont != null)
 			{
-				return avfont.Load();
+				return closestFont.Load();
 			}
 		}
 		return null;

@@ -17,8 +17,8 @@ public class DrawingSettings
 	// The screens are laid out for 640 x 960; they scale by the side that fits the screen.
 	public static void DetectDimensions()
 	{
-		DrawingSettings.WidthMultiplier = (float)Screen.width / 640f;
-		DrawingSettings.HeightMultiplier = (float)Screen.height / 960f;
+		DrawingSettings.WidthMultiplier = Screen.width / 640f;
+		DrawingSettings.HeightMultiplier = Screen.height / 960f;
 		DrawingSettings.ScaleType = (DrawingSettings.WidthMultiplier > DrawingSettings.HeightMultiplier) ? DrawingSettings.eScaleType.ByHeight : DrawingSettings.eScaleType.ByWidth;
 	}
 }

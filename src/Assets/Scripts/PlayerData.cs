@@ -54,8 +54,7 @@ public class PlayerData
 	{
 		get
 		{
-			float @float = PlayerPrefs.GetFloat("Sensitivity", 0.5f);
-			return @float;
+			return PlayerPrefs.GetFloat("Sensitivity", 0.5f);
 		}
 		set
 		{

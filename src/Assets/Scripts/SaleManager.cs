@@ -17,36 +17,34 @@ public class SaleManager
 
 	public static string TimeUntilSaleEnd()
 	{
-		DateTime dateTime = SaleManager.Next(DateTime.Now.Date, DayOfWeek.Monday);
-		TimeSpan timeSpan = dateTime - DateTime.Now;
-		string str = (timeSpan.Hours >= 10) ? timeSpan.Hours.ToString() : ("0" + timeSpan.Hours.ToString());
-		string str2 = (timeSpan.Minutes >= 10) ? timeSpan.Minutes.ToString() : ("0" + timeSpan.Minutes.ToString());
-		string str3 = (timeSpan.Seconds >= 10) ? timeSpan.Seconds.ToString() : ("0" + timeSpan.Seconds.ToString());
+		TimeSpan timeSpan = SaleManager.Next(DateTime.Now.Date, DayOfWeek.Monday) - DateTime.Now;
+		string hours = (timeSpan.Hours >= 10) ? timeSpan.Hours.ToString() : ("0" + timeSpan.Hours.ToString());
+		string minutes = (timeSpan.Minutes >= 10) ? timeSpan.Minutes.ToString() : ("0" + timeSpan.Minutes.ToString());
+		string seconds = (timeSpan.Seconds >= 10) ? timeSpan.Seconds.ToString() : ("0" + timeSpan.Seconds.ToString());
 		if ((int)timeSpan.TotalDays == 1)
 		{
-			return ((int)timeSpan.TotalDays).ToString() + " DAY " + str + ":" + str2 + ":" + str3;
+			return ((int)timeSpan.TotalDays).ToString() + " DAY " + hours + ":" + minutes + ":" + seconds;
 		}
-		return ((int)timeSpan.TotalDays).ToString() + " DAYS " + str + ":" + str2 + ":" + str3;
+		return ((int)timeSpan.TotalDays).ToString() + " DAYS " + hours + ":" + minutes + ":" + seconds;
 	}
 
 	public static string TimeUntilNextSale()
 	{
-		DateTime dateTime = SaleManager.Next(DateTime.Now.Date, DayOfWeek.Saturday);
-		TimeSpan timeSpan = dateTime - DateTime.Now;
-		string str = (timeSpan.Hours >= 10) ? timeSpan.Hours.ToString() : ("0" + timeSpan.Hours.ToString());
-		string str2 = (timeSpan.Minutes >= 10) ? timeSpan.Minutes.ToString() : ("0" + timeSpan.Minutes.ToString());
-		string str3 = (timeSpan.Seconds >= 10) ? timeSpan.Seconds.ToString() : ("0" + timeSpan.Seconds.ToString());
-		return ((int)timeSpan.TotalDays).ToString() + " DAYS " + str + ":" + str2 + ":" + str3;
+		TimeSpan timeSpan = SaleManager.Next(DateTime.Now.Date, DayOfWeek.Saturday) - DateTime.Now;
+		string hours = (timeSpan.Hours >= 10) ? timeSpan.Hours.ToString() : ("0" + timeSpan.Hours.ToString());
+		string minutes = (timeSpan.Minutes >= 10) ? timeSpan.Minutes.ToString() : ("0" + timeSpan.Minutes.ToString());
+		string seconds = (timeSpan.Seconds >= 10) ? timeSpan.Seconds.ToString() : ("0" + timeSpan.Seconds.ToString());
+		return ((int)timeSpan.TotalDays).ToString() + " DAYS " + hours + ":" + minutes + ":" + seconds;
 	}
 
 	public static DateTime Next(DateTime curr, DayOfWeek dayOfWeek)
 	{
-		int num = (int)curr.DayOfWeek;
-		int num2 = (int)dayOfWeek;
-		if (num2 <= num)
+		int currentDay = (int)curr.DayOfWeek;
+		int targetDay = (int)dayOfWeek;
+		if (targetDay <= currentDay)
 		{
-			num2 += 7;
+			targetDay += 7;
 		}
-		return curr.AddDays((double)(num2 - num));
+		return curr.AddDays(targetDay - currentDay);
 	}
 }
