@@ -13,7 +13,7 @@ public class MeshFloat : MonoBehaviour
 		this.m_ActiveTime += Time.deltaTime;
 		if (this.m_ActiveTime > 2f)
 		{
-			this.m_Position.y = this.yOffset + Mathf.Sin(this.m_ActiveTime * 5f) * 0.02f;
+			this.m_Position.y = this.yOffset + Mathf.Sin(this.m_ActiveTime * Speed) * Height;
 			this.m_Position.x = this.m_MeshTransform.parent.transform.position.x;
 			this.m_Position.z = this.m_MeshTransform.parent.transform.position.z;
 			this.m_MeshTransform.position = this.m_Position;

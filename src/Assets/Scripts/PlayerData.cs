@@ -6,11 +6,11 @@ public class PlayerData
 	{
 		get
 		{
-			return PlayerPrefs.GetInt("liktK", 0);
+			return PlayerPrefs.GetInt(FacebookLikeKey, 0);
 		}
 		set
 		{
-			PlayerPrefs.SetInt("liktK", value);
+			PlayerPrefs.SetInt(FacebookLikeKey, value);
 		}
 	}
 
@@ -18,11 +18,11 @@ public class PlayerData
 	{
 		get
 		{
-			return PlayerPrefs.GetInt("likfK", 0);
+			return PlayerPrefs.GetInt(TwitterLikeKey, 0);
 		}
 		set
 		{
-			PlayerPrefs.SetInt("likfK", value);
+			PlayerPrefs.SetInt(TwitterLikeKey, value);
 		}
 	}
 
@@ -54,7 +54,7 @@ public class PlayerData
 	{
 		get
 		{
-			return PlayerPrefs.GetFloat("Sensitivity", 0.5f);
+			return PlayerPrefs.GetFloat("Sensitivity", DefaultSensitivity);
 		}
 		set
 		{
@@ -66,7 +66,7 @@ public class PlayerData
 	{
 		get
 		{
-			return PlayerPrefs.GetFloat("Music", 1f);
+			return PlayerPrefs.GetFloat("Music", DefaultMusicLevel);
 		}
 		set
 		{
@@ -78,7 +78,7 @@ public class PlayerData
 	{
 		get
 		{
-			return PlayerPrefs.GetFloat("Sound", 1f);
+			return PlayerPrefs.GetFloat("Sound", DefaultSoundLevel);
 		}
 		set
 		{

@@ -30,7 +30,7 @@ public class SmartTexture2D
 		Texture2D texture2D = null;
 		if (QualitySettings.GetQualityLevel() == 0)
 		{
-			texture2D = (Resources.Load(this.m_TexturePath + "-sd", typeof(Texture2D)) as Texture2D);
+			texture2D = (Resources.Load(this.m_TexturePath + SDSuffix, typeof(Texture2D)) as Texture2D);
 		}
 		if (texture2D == null)
 		{

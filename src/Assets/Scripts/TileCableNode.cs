@@ -7,13 +7,13 @@ public class TileCableNode : MonoBehaviour
 	private void OnDrawGizmos()
 	{
 		Gizmos.color = Color.grey;
-		Gizmos.DrawWireSphere(base.transform.position, base.transform.lossyScale.x * 0.1f);
+		Gizmos.DrawWireSphere(base.transform.position, base.transform.lossyScale.x * GizmoSize);
 	}
 
 	private void OnDrawGizmosSelected()
 	{
 		Gizmos.color = Color.yellow;
-		Gizmos.DrawWireSphere(base.transform.position, base.transform.lossyScale.x * 0.1f);
+		Gizmos.DrawWireSphere(base.transform.position, base.transform.lossyScale.x * GizmoSize);
 	}
 
 	public bool EndSegment;

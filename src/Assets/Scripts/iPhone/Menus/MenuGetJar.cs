@@ -66,11 +66,11 @@ public class MenuGetJar : IMenu
         BackgroundSprite.color = new Color(255,255,255,0);
 
         //Set background color on call
-        var topTween = TweenPosition.Begin(TopAnchorOffsetObject, 0.4f, Vector3.zero);
+        var topTween = TweenPosition.Begin(TopAnchorOffsetObject, TWEEN_POSITION_TIME, Vector3.zero);
         topTween.method = UITweener.Method.EaseInOut;
-        var bottomTween = TweenPosition.Begin(BottomAnchorOffsetObject, 0.4f, Vector3.zero);
+        var bottomTween = TweenPosition.Begin(BottomAnchorOffsetObject, TWEEN_POSITION_TIME, Vector3.zero);
         bottomTween.method = UITweener.Method.EaseInOut;
-        var backgroundColorTween = TweenColor.Begin(BackgroundSprite.gameObject, 0.4f, Color.white);
+        var backgroundColorTween = TweenColor.Begin(BackgroundSprite.gameObject, TWEEN_COLOR_TIME, Color.white);
         backgroundColorTween.method = UITweener.Method.EaseInOut;
 
         yield break;
@@ -91,14 +91,14 @@ public class MenuGetJar : IMenu
     {
         m_AnimatingMenu = true;
 
-        var topTween = TweenPosition.Begin(TopAnchorOffsetObject, 0.4f, new Vector3(0,100,0));
+        var topTween = TweenPosition.Begin(TopAnchorOffsetObject, TWEEN_POSITION_TIME, new Vector3(0,100,0));
         topTween.method = UITweener.Method.EaseInOut;
-        var bottomTween = TweenPosition.Begin(BottomAnchorOffsetObject, 0.4f, new Vector3(0,-100,0));
+        var bottomTween = TweenPosition.Begin(BottomAnchorOffsetObject, TWEEN_POSITION_TIME, new Vector3(0,-100,0));
         bottomTween.method = UITweener.Method.EaseInOut;
-        var backgroundColorTween = TweenColor.Begin(BackgroundSprite.gameObject, 0.4f, new Color(255,255,255,0));
+        var backgroundColorTween = TweenColor.Begin(BackgroundSprite.gameObject, TWEEN_COLOR_TIME, new Color(255,255,255,0));
         backgroundColorTween.method = UITweener.Method.EaseInOut;
 
-        yield return new WaitForSeconds(0.4f);
+        yield return new WaitForSeconds(TWEEN_POSITION_TIME);
         
         NMenuManager.Manager.PopMenu( );
         m_AnimatingMenu = false;
